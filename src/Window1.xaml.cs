@@ -68,9 +68,9 @@ namespace PhaseDeviator
                     // Maps the difference into the range -180 to below 180 degrees.
                     deltaPhase[i] = (Math.Abs(phase1 - phase2) + 180.0) % 360.0 - 180.0;
                     SPL[i] = Complex.Abs(ModuloValue1 + ModuloValue2);
-                    // Two in-phase sources give magnitude 2, about 3.01 dB; full cancellation
+                    // Two in-phase sources give magnitude 2, about 6.02 dB; full cancellation
                     // gives 0, whose Log10 is negative infinity.
-                    SPL[i] = 10.0 * Math.Log10(SPL[i]);
+                    SPL[i] = 20.0 * Math.Log10(SPL[i]);
                     i++;
                 } while (i <= 1400);
             }
