@@ -18,19 +18,19 @@ namespace PhaseDeviator
         public void PrintGraph(double X1, double X2, bool InvPhase)
         {
             double[] FrequencyList = new double[1401];
-            double Distanzmikro1;
-            double Distanzmikro2;
-            double Distanzmakro;
+            double Cosine1;
+            double Cosine2;
+            double Wavelength;
             double[] SPL;
             double phase1;
             double phase2;
             double[] deltaPhase;
             Complex Signal1;
+            Complex Signal2;
             double Wellenlänge;
             double[] FrequencyList2 = new double[1401];
             SPL = new double[1401];
             deltaPhase = new double[1401];
-            Signal1 = new Complex(1.0, 1.0);
             Wellenlänge = Math.Abs(X1 / 340.0 - X2 / 340.0);
             checked
             {
@@ -50,24 +50,24 @@ namespace PhaseDeviator
                 do
                 {
                     // Wavelength in metres for a sound speed of 340 m/s; 1000 Hz gives 0.34 m.
-                    Distanzmakro = 340.0 / FrequencyList[i];
+                    Wavelength = 340.0 / FrequencyList[i];
                     FrequencyList2[i] = FrequencyList[i];
                     // A slider value is read as a distance in metres, and phase in degrees is that
                     // distance over the wavelength times 360.
-                    phase1 = X1 / Distanzmakro * 360.0;
+                    phase1 = X1 / Wavelength * 360.0;
                     // Polarity inversion adds half a cycle to the second source only.
-                    phase2 = X2 / Distanzmakro * 360.0 + (InvPhase ? 180 : 0);
-                    Distanzmikro1 = Math.Cos(phase1 * 3.14159265358979 / 180.0);
-                    double imaginary1 = Math.Sin(phase1 * 3.14159265358979 / 180.0);
+                    phase2 = X2 / Wavelength * 360.0 + (InvPhase ? 180 : 0);
+                    Cosine1 = Math.Cos(phase1 * 3.14159265358979 / 180.0);
+                    double Sine1 = Math.Sin(phase1 * 3.14159265358979 / 180.0);
                     // The magnitude of the sum is the same whichever of sine and cosine is the
                     // real part.
-                    Complex ModuloValue1 = new Complex(imaginary1, Distanzmikro1);
-                    Distanzmikro2 = Math.Cos(phase2 * 3.14159265358979 / 180.0);
-                    double imaginary2 = Math.Sin(phase2 * 3.14159265358979 / 180.0);
-                    Complex ModuloValue2 = new Complex(imaginary2, Distanzmikro2);
+                    Signal1 = new Complex(Sine1, Cosine1);
+                    Cosine2 = Math.Cos(phase2 * 3.14159265358979 / 180.0);
+                    double Sine2 = Math.Sin(phase2 * 3.14159265358979 / 180.0);
+                    Signal2 = new Complex(Sine2, Cosine2);
                     // Maps the difference into the range -180 to below 180 degrees.
                     deltaPhase[i] = (Math.Abs(phase1 - phase2) + 180.0) % 360.0 - 180.0;
-                    SPL[i] = Complex.Abs(ModuloValue1 + ModuloValue2);
+                    SPL[i] = Complex.Abs(Signal1 + Signal2);
                     // Two in-phase sources give magnitude 2, about 6.02 dB; full cancellation
                     // gives 0, whose Log10 is negative infinity.
                     SPL[i] = 20.0 * Math.Log10(SPL[i]);
