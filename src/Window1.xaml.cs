@@ -57,13 +57,13 @@ namespace PhaseDeviator
                     phase1 = X1 / Wavelength * 360.0;
                     // Polarity inversion adds half a cycle to the second source only.
                     phase2 = X2 / Wavelength * 360.0 + (InvPhase ? 180 : 0);
-                    Cosine1 = Math.Cos(phase1 * 3.14159265358979 / 180.0);
-                    double Sine1 = Math.Sin(phase1 * 3.14159265358979 / 180.0);
+                    Cosine1 = Math.Cos(phase1 * Math.PI / 180.0);
+                    double Sine1 = Math.Sin(phase1 * Math.PI / 180.0);
                     // The magnitude of the sum is the same whichever of sine and cosine is the
                     // real part.
                     Signal1 = new Complex(Sine1, Cosine1);
-                    Cosine2 = Math.Cos(phase2 * 3.14159265358979 / 180.0);
-                    double Sine2 = Math.Sin(phase2 * 3.14159265358979 / 180.0);
+                    Cosine2 = Math.Cos(phase2 * Math.PI / 180.0);
+                    double Sine2 = Math.Sin(phase2 * Math.PI / 180.0);
                     Signal2 = new Complex(Sine2, Cosine2);
                     // Maps the difference into the range -180 to below 180 degrees.
                     deltaPhase[i] = (Math.Abs(phase1 - phase2) + 180.0) % 360.0 - 180.0;
