@@ -40,7 +40,7 @@ namespace PhaseDeviator
                     // Frequencies are exp(i/200 + 3): i = 0 gives about 20.1 Hz and i = 1400 about
                     // 22026 Hz, with 200 points per factor of e, so they are evenly spaced on the
                     // semilog axis.
-                    FrequencyList[i] = Math.Exp((double)(i + 400) / 200.0 + 1.0);
+                    FrequencyList[i] = Math.Exp((i + 400) / 200.0 + 1.0);
                     i++;
                 } while (i <= 1400);
             }
@@ -77,9 +77,7 @@ namespace PhaseDeviator
             AudioPlotter1.GraphType = global::AudioPlotter.AudioPlotter.GraphTypes.Semilog;
             // Only one curve is shown, so the previous layer is removed before adding the new one.
             AudioPlotter1.Layers.Clear();
-            List<global::AudioPlotter.AudioPlotter.sGraphLayer> layers = AudioPlotter1.Layers;
-            global::AudioPlotter.AudioPlotter.sGraphLayer layer = new global::AudioPlotter.AudioPlotter.sGraphLayer("boo", Brushes.Blue, Brushes.Red, FrequencyList, SPL, deltaPhase);
-            layers.Add(layer);
+            AudioPlotter1.Layers.Add(new global::AudioPlotter.AudioPlotter.sGraphLayer("boo", Brushes.Blue, Brushes.Red, FrequencyList, SPL, deltaPhase));
             AudioPlotter1.Redraw();
         }
 
