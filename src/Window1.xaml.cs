@@ -27,11 +27,9 @@ namespace PhaseDeviator
             double[] deltaPhase;
             Complex Signal1;
             Complex Signal2;
-            double Wellenlänge;
             double[] FrequencyList2 = new double[1401];
             SPL = new double[1401];
             deltaPhase = new double[1401];
-            Wellenlänge = Math.Abs(X1 / 340.0 - X2 / 340.0);
             checked
             {
                 int i = 0;
